@@ -1,0 +1,26 @@
+using System;
+using torneTec.FlexRayMM.AbstractGenerator.Interfaces;
+using Xunit;
+
+namespace torneTec.FlexRayMM.AbstractGenerator.Tests
+{
+    /// <summary>
+    /// Tests of the exception a generator throws when code generation has not been completed
+    /// </summary>
+    public class IncompletedCodeGenerationExceptionTests
+    {
+        /// <summary>
+        /// The exception is an ApplicationException carrying the cause it was thrown with, if any
+        /// </summary>
+        [Fact]
+        public void CarriesTheCauseOfTheIncompleteGeneration ()
+        {
+            Exception cause = new InvalidOperationException ("parameter not configured");
+
+            ApplicationException thrown = Assert.ThrowsAny<ApplicationException> (new Action (() => throw new IncompletedCodeGenerationException (cause)));
+
+            Assert.Same (cause, ((IncompletedCodeGenerationException) thrown).InternalException);
+            Assert.Null (new IncompletedCodeGenerationException ().InternalException);
+        }
+    }
+}
