@@ -10,16 +10,17 @@ namespace torneTec.FlexRayMM.AbstractGenerator.Tests
     public class IncompletedCodeGenerationExceptionTests
     {
         /// <summary>
-        /// The exception is an ApplicationException carrying the cause it was thrown with, if any
+        /// The exception is an ApplicationException carrying the cause it was built with, if any
         /// </summary>
         [Fact]
         public void CarriesTheCauseOfTheIncompleteGeneration ()
         {
             Exception cause = new InvalidOperationException ("parameter not configured");
 
-            ApplicationException thrown = Assert.ThrowsAny<ApplicationException> (new Action (() => throw new IncompletedCodeGenerationException (cause)));
+            IncompletedCodeGenerationException incomplete = new IncompletedCodeGenerationException (cause);
 
-            Assert.Same (cause, ((IncompletedCodeGenerationException) thrown).InternalException);
+            Assert.IsAssignableFrom<ApplicationException> (incomplete);
+            Assert.Same (cause, incomplete.InternalException);
             Assert.Null (new IncompletedCodeGenerationException ().InternalException);
         }
     }
